@@ -972,6 +972,7 @@ namespace Desktop_Calculator
             this.Tag = "";
             this.Text = "Branevo OCTG V1.0";
             this.Activated += new System.EventHandler(this.frmDesktopCalculator_Activated);
+            this.LocationChanged += new System.EventHandler(this.frmDesktopCalculator_LocationChanged);
             this.ResumeLayout(false);
             this.PerformLayout();
 
