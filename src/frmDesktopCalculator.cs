@@ -391,6 +391,9 @@ namespace Desktop_Calculator
         /// </summary>
         private void LoadWeight(string od)
         {
+            // Typing a diameter that is in the list also selects it, and the selection has loaded
+            // its weights already.
+            cboWeight.Items.Clear();
             if (od != "")
             {
                 XmlDataDocument xmld = new XmlDataDocument();
