@@ -34,9 +34,10 @@ namespace Desktop_Calculator
             // Axial stress is load over the pipe wall's cross-section, using 3.14 for pi; OD equal
             // to ID divides by zero.
             var P_axial = AxialLoad / (3.14 * ((Pow(OD, 2) - Pow(ID, 2)) / 4));                // Axial load
-            // Axial tension shrinks the usable yield; the square root goes NaN once
-            // P_axial/DeratedYS_psi passes about 0.86, and that NaN then drives every result.
-            var Sy_adj = Sqrt(1 - 0.75 * Pow(P_axial / DeratedYS_psi, 2) - 0.5 * (P_axial / DeratedYS_psi)) * DeratedYS_psi;       // Adjusted yield strength
+            // Axial tension shrinks the usable yield to that of the axial-stress equivalent grade;
+            // it reaches zero when P_axial equals DeratedYS_psi, and the square root itself goes
+            // NaN only once P_axial/DeratedYS_psi passes about 1.15.
+            var Sy_adj = (Sqrt(1 - 0.75 * Pow(P_axial / DeratedYS_psi, 2)) - 0.5 * (P_axial / DeratedYS_psi)) * DeratedYS_psi;       // Adjusted yield strength
             
             var A = 2.8762 + 1.0679 * Pow(10, -6) * Sy_adj + 2.1310 * Pow(10, -11) * Pow(Sy_adj, 2) - 5.3132 * Pow(10, -17) * Pow(Sy_adj, 3);
             var B = 0.026233 + 5.0609 * Pow(10, -7) * Sy_adj;

@@ -283,6 +283,19 @@ namespace Desktop_Calculator.Tests
         }
 
         [Fact]
+        public void Run_UnderAxialLoadTakesHalfTheLoadRatioOutsideTheRoot()
+        {
+            Open();
+            frmAdvancedInputs advip = Field<frmAdvancedInputs>("advip");
+            Click(main, "butAdvancedInputs");
+            advip.txtAxialLoad.Text = "100000";
+            Click(advip, "butOk");
+            Enter(main, "5.500", "17.00", "N-80");
+            Click(main, "butRun");
+            Assert.Equal(5670, Result(Field<frmOutput>("output"), "txtCollapse"), 0);
+        }
+
+        [Fact]
         public void ResultsWindow_BackKeepsInputs_ExitEndsProgram()
         {
             RunProgram(form =>
