@@ -158,12 +158,34 @@ namespace Desktop_Calculator.Tests
         }
 
         [Fact]
+        public void PipeTable_GivesEveryListedDiameterWeightsThatAgreeWithTheirWall()
+        {
+            Open();
+            ComboBox od = Find<ComboBox>(main, "cboOD"), weight = Find<ComboBox>(main, "cboWeight");
+            foreach (string d in od.Items.Cast<string>().ToList())
+            {
+                od.SelectedItem = d;
+                Assert.NotEmpty(weight.Items);
+                foreach (string w in weight.Items.Cast<string>().ToList())
+                {
+                    weight.SelectedItem = w;
+                    double outer = double.Parse(d), wall = (outer - double.Parse(Find<TextBox>(main, "txtID").Text)) / 2;
+                    Assert.InRange(double.Parse(w) / (10.68 * (outer - wall) * wall), 0.93, 1.07);
+                }
+            }
+        }
+
+        [Fact]
         public void Grade_TakesYieldStrengthFromTable_AndDiscardsTypedText()
         {
             Open();
             ComboBox grade = Find<ComboBox>(main, "cboGrade");
-            grade.SelectedItem = "J-55";
-            Assert.Equal(55, main.yieldstrength);
+            // Each grade's name carries its minimum yield in ksi, but for B.
+            foreach (string g in grade.Items.Cast<string>().ToList())
+            {
+                grade.SelectedItem = g;
+                Assert.Equal(g == "B" ? 35 : double.Parse(g.Substring(g.IndexOf('-') + 1)), main.yieldstrength);
+            }
             Type(grade, "Z");
             Assert.Equal("", grade.Text);
         }
