@@ -163,9 +163,10 @@ namespace Desktop_Calculator
                     }
                     else
                     {
-                        // Only a sign in the first position can pass CheckIfDecimal, so removing
-                        // the first character strips it, for example "-0" becomes "0".
-                        if (txtAxialLoad.Text.Contains("+") || txtAxialLoad.Text.Contains("-")) txtAxialLoad.Text = s.Remove(0, 1);
+                        // A leading sign that passes CheckIfDecimal is "+" or "-0", so removing
+                        // the first character strips it, for example "-0" becomes "0". An
+                        // exponent's sign, as in "1E-5", stays.
+                        if (txtAxialLoad.Text.StartsWith("+") || txtAxialLoad.Text.StartsWith("-")) txtAxialLoad.Text = s.Remove(0, 1);
                     }
 
                 }
@@ -222,7 +223,7 @@ namespace Desktop_Calculator
                     }
                     else
                     {
-                        if (txtRefTemperature.Text.Contains("+") || txtRefTemperature.Text.Contains("-")) txtRefTemperature.Text = s.Remove(0, 1);
+                        if (txtRefTemperature.Text.StartsWith("+") || txtRefTemperature.Text.StartsWith("-")) txtRefTemperature.Text = s.Remove(0, 1);
                     }
 
                 }
@@ -283,7 +284,7 @@ namespace Desktop_Calculator
                     }
                     else
                     {
-                        if (txtDeRatingFactor.Text.Contains("+") || txtDeRatingFactor.Text.Contains("-")) txtDeRatingFactor.Text = s.Remove(0, 1);
+                        if (txtDeRatingFactor.Text.StartsWith("+") || txtDeRatingFactor.Text.StartsWith("-")) txtDeRatingFactor.Text = s.Remove(0, 1);
                     }
 
                 }

@@ -95,9 +95,9 @@ namespace Desktop_Calculator
                 }
                 else
                 {
-                    // CheckIfDecimal has already passed, so the sign can only be a leading "+" or
-                    // a "-0". Removing the first character drops it.
-                    if (cboOD.Text.Contains("+") || cboOD.Text.Contains("-"))
+                    // CheckIfDecimal has already passed, so a leading sign can only be a "+" or
+                    // a "-0". Removing the first character drops it; an exponent's sign stays.
+                    if (cboOD.Text.StartsWith("+") || cboOD.Text.StartsWith("-"))
                         cboOD.Text = text.Remove(0, 1);
                     // Changing the diameter invalidates the weight and inner diameter already
                     // shown.
@@ -125,7 +125,7 @@ namespace Desktop_Calculator
             this.correct = this.CheckIfDecimal(this.cboOD.Text);
             if (correct)
             {
-                if (cboOD.Text.Contains("+") || cboOD.Text.Contains("-"))
+                if (cboOD.Text.StartsWith("+") || cboOD.Text.StartsWith("-"))
                     cboOD.Text = cboOD.Text.Remove(0, 1);
                 cboWeight.Text = "";
                 txtID.Text = "";
@@ -169,7 +169,7 @@ namespace Desktop_Calculator
                 }
                 else
                 {
-                    if (cboWeight.Text.Contains("+") || cboWeight.Text.Contains("-"))
+                    if (cboWeight.Text.StartsWith("+") || cboWeight.Text.StartsWith("-"))
                         cboWeight.Text = text.Remove(0, 1);
                     // Cleared before the lookup so that a weight with no table entry leaves the
                     // inner diameter empty rather than stale.
@@ -193,7 +193,7 @@ namespace Desktop_Calculator
             this.correct = this.CheckIfDecimal(cboWeight.Text);
             if (correct)
             {
-                if (cboWeight.Text.Contains("+") || cboWeight.Text.Contains("-"))
+                if (cboWeight.Text.StartsWith("+") || cboWeight.Text.StartsWith("-"))
                     cboWeight.Text = cboWeight.Text.Remove(0, 1);
                 txtID.Text = "";
                 this.LoadID(cboOD.Text, cboWeight.Text);
@@ -251,7 +251,7 @@ namespace Desktop_Calculator
                 }
                 else
                 {
-                    if (txtID.Text.Contains("+") || txtID.Text.Contains("-"))
+                    if (txtID.Text.StartsWith("+") || txtID.Text.StartsWith("-"))
                         txtID.Text = text.Remove(0, 1);
                 }
             }
@@ -296,7 +296,7 @@ namespace Desktop_Calculator
                 }
                 else
                 {
-                    if (txtTemperature.Text.Contains("+") || txtTemperature.Text.Contains("-"))
+                    if (txtTemperature.Text.StartsWith("+") || txtTemperature.Text.StartsWith("-"))
                         txtTemperature.Text = text.Remove(0, 1);
                 }
             }
