@@ -29,7 +29,7 @@ namespace Desktop_Calculator
         public string sRT = "68";
         public string sDF = "0.03";
         public bool correct = false;
-        public bool valid = false;
+        public bool invalid = false;
 
         public TextBox txtAxialLoad;
 
@@ -86,9 +86,9 @@ namespace Desktop_Calculator
             bool r = CheckIfDecimal(txtRefTemperature.Text);
             bool s = CheckIfDecimal(txtDeRatingFactor.Text);
             CheckIfEmpty();
-            // valid is true when CheckIfEmpty found an empty field, so false here means every
+            // invalid is true when CheckIfEmpty found an empty field, so false here means every
             // field has text.
-            if (valid == false && q == true && r==true && s==true)
+            if (invalid == false && q == true && r==true && s==true)
             {
                 axialload = txtAxialLoad.Text;
                 reftemp=txtRefTemperature.Text;
@@ -478,17 +478,17 @@ namespace Desktop_Calculator
             }
 
             /// <summary>
-            /// valid is reset on each call, and only the first empty field in tab order is
+            /// invalid is reset on each call, and only the first empty field in tab order is
             /// reported, so at most one message appears per click.
             /// </summary>
             private void CheckIfEmpty()
             {
-                valid = false;
+                invalid = false;
                 if (txtAxialLoad.Text == "")
                 {
 
                     MessageBox.Show("Axial Load value cannot be empty", "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
-                    valid = true;
+                    invalid = true;
                 }
                 else
                 {
@@ -496,7 +496,7 @@ namespace Desktop_Calculator
                     {
 
                         MessageBox.Show("Reference Temperature value cannot be empty", "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
-                        valid = true;
+                        invalid = true;
 
                     }
                     else
@@ -504,7 +504,7 @@ namespace Desktop_Calculator
                         if (txtDeRatingFactor.Text == "")
                         {
                             MessageBox.Show("Temperature De-rating factor value cannot be empty", "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
-                            valid = true;
+                            invalid = true;
                         }
                     }
                 }

@@ -46,7 +46,7 @@ namespace Desktop_Calculator
 
         public string OuterD = "", Weight = "", InnerD = "", Grade = "", Temp = "68", axial = "0", Reftemp = "68", DFactor = "0.03";
         public bool correct = false;
-        public bool valid = false;
+        public bool invalid = false;
 
         public frmDesktopCalculator()
         {
@@ -336,11 +336,11 @@ namespace Desktop_Calculator
         {
             Point pp = new Point(Location.X - 25, Location.Y - 25);
             output.Location = pp;
-            // CheckIfEmpty sets valid to true when any check fails, so the results are computed
-            // only while valid stays false.
+            // CheckIfEmpty sets invalid to true when any check fails, so the results are computed
+            // only while invalid stays false.
             this.CheckIfEmpty();
 
-            if (!valid)
+            if (!invalid)
             {
                 double outerD = Convert.ToDouble(cboOD.Text);
                 double innerD = Convert.ToDouble(txtID.Text);
@@ -567,46 +567,46 @@ namespace Desktop_Calculator
 
         private void CheckIfEmpty()
         {
-            valid = false;
+            invalid = false;
             if (cboOD.Text == "")
             {
                 MessageBox.Show("Outer Diameter value cannot be empty", "Error", MessageBoxButtons.OK, MessageBoxIcon.Hand);
-                valid = true;
+                invalid = true;
             }
             else if (cboWeight.Text == "")
             {
                 MessageBox.Show("Weight value cannot be empty", "Error", MessageBoxButtons.OK, MessageBoxIcon.Hand);
-                valid = true;
+                invalid = true;
             }
             else if (txtID.Text == "")
             {
                 MessageBox.Show("Inner Diameter value cannot be empty", "Error", MessageBoxButtons.OK, MessageBoxIcon.Hand);
-                valid = true;
+                invalid = true;
             }
             else if (cboGrade.Text == "")
             {
                 MessageBox.Show("Grade value cannot be empty", "Error", MessageBoxButtons.OK, MessageBoxIcon.Hand);
-                valid = true;
+                invalid = true;
             }
             else if (txtTemperature.Text == "")
             {
                 MessageBox.Show("Temperature value cannot be empty", "Error", MessageBoxButtons.OK, MessageBoxIcon.Hand);
-                valid = true;
+                invalid = true;
             }
             else if (Convert.ToDouble(cboOD.Text) == 0)
             {
                 MessageBox.Show("Outer Diameter value cannot be zero", "Error", MessageBoxButtons.OK, MessageBoxIcon.Hand);
-                valid = true;
+                invalid = true;
             }
             else if (Convert.ToDouble(txtID.Text) == 0)
             {
                 MessageBox.Show("Inner Diameter value cannot be zero", "Error", MessageBoxButtons.OK, MessageBoxIcon.Hand);
-                valid = true;
+                invalid = true;
             }
             else if (Convert.ToDouble(cboOD.Text) <= Convert.ToDouble(txtID.Text))
             {
                 MessageBox.Show("Outer Diameter value should be greater than Inner Diameter value", "Error", MessageBoxButtons.OK, MessageBoxIcon.Hand);
-                valid = true;
+                invalid = true;
             }
         }
 
