@@ -82,13 +82,13 @@ namespace Desktop_Calculator
         /// </summary>
         private void butOk_Click(object sender, EventArgs e)
         {
-            bool q = CheckIfDecimal(txtAxialLoad.Text);
-            bool r = CheckIfDecimal(txtRefTemperature.Text);
-            bool s = CheckIfDecimal(txtDeRatingFactor.Text);
+            bool axialLoadIsDecimal = CheckIfDecimal(txtAxialLoad.Text);
+            bool refTempIsDecimal = CheckIfDecimal(txtRefTemperature.Text);
+            bool deratingFactorIsDecimal = CheckIfDecimal(txtDeRatingFactor.Text);
             CheckIfEmpty();
             // invalid is true when CheckIfEmpty found an empty field, so false here means every
             // field has text.
-            if (invalid == false && q == true && r==true && s==true)
+            if (invalid == false && axialLoadIsDecimal == true && refTempIsDecimal==true && deratingFactorIsDecimal==true)
             {
                 axialload = txtAxialLoad.Text;
                 reftemp=txtRefTemperature.Text;
@@ -155,9 +155,9 @@ namespace Desktop_Calculator
                     correct = CheckIfDecimal(s);
                     if (correct == false)
                     {
-                        // sAL still holds the text from before this keystroke, so Update can
-                        // restore it when the input cannot be repaired.
-                        this.txtAxialLoad.Text = Update(s, sAL);
+                        // sAL still holds the text from before this keystroke, so
+                        // RemoveInvalidCharacters can restore it when the input cannot be repaired.
+                        this.txtAxialLoad.Text = RemoveInvalidCharacters(s, sAL);
                         txtAxialLoad.SelectionStart = this.txtAxialLoad.Text.Length;
 
                     }
@@ -217,7 +217,7 @@ namespace Desktop_Calculator
                     correct = CheckIfDecimal(s);
                     if (correct == false)
                     {
-                        this.txtRefTemperature.Text = Update(s, sRT);
+                        this.txtRefTemperature.Text = RemoveInvalidCharacters(s, sRT);
                         txtRefTemperature.SelectionStart = this.txtRefTemperature.Text.Length;
 
                     }
@@ -278,7 +278,7 @@ namespace Desktop_Calculator
                     correct = CheckIfDecimal(s);
                     if (correct == false)
                     {
-                        this.txtDeRatingFactor.Text = Update(s, sDF);
+                        this.txtDeRatingFactor.Text = RemoveInvalidCharacters(s, sDF);
                         txtDeRatingFactor.SelectionStart = this.txtDeRatingFactor.Text.Length;
 
                     }
@@ -462,18 +462,18 @@ namespace Desktop_Calculator
 		 /// </summary>
 		 private bool CheckIfDecimal(string input)
             {
-                double outdouble;
-                bool flag = Double.TryParse(input, out outdouble);
-                bool rebool = false;
+                double value;
+                bool parsed = Double.TryParse(input, out value);
+                bool isDecimal = false;
 
-                if (flag)
+                if (parsed)
                 {
-                    if (Convert.ToDouble(input) >= 0)
+                    if (value >= 0)
                     {
-						rebool = true;
+						isDecimal = true;
 					}
                 }
-                return rebool;
+                return isDecimal;
 
             }
 
@@ -516,61 +516,61 @@ namespace Desktop_Calculator
             /// For example "12a" becomes "12". A second point shows an error and returns ActualText
             /// unchanged, for example "1.2.3" gives back the previous text.
             /// </summary>
-            private string Update(string Input, string ActualText)
+            private string RemoveInvalidCharacters(string Input, string ActualText)
             {
                 //Components that will help remove the invalid characters from the text box
 
-                string test = Input;
-                string err = "";
+                string text = Input;
+                string newtext = "";
                 int count = 0;
                 //For loop to remove characters other than the number and the valid '.' from the string
-                for (int i = 0; i < test.Length; i++)
+                for (int i = 0; i < text.Length; i++)
                 {
                     //Counts the number of occurance of the character '.'
-                    if (test[i] == '.') count++;
+                    if (text[i] == '.') count++;
                     //if the character is neither '-' nor a space
-                    if (test[i] != '-' && test[i] != ' ')
+                    if (text[i] != '-' && text[i] != ' ')
                     {
-                        //when there is only one occurance of '.' and the character is a number, the error string gets updated with the number
-                        if (char.IsNumber(test, i) && count < 2) err = err + test[i];
-                        //when there is only one occurance of '.' and the character is '.'; the error string is updated with '.'
-                        else if (test[i] == '.' && count < 2) err = err + test[i];
-                        //If there are more than one occurance of '.' and the character is a number then that character is concatenated with error string
+                        //when there is only one occurance of '.' and the character is a number, newtext gets the number
+                        if (char.IsNumber(text, i) && count < 2) newtext = newtext + text[i];
+                        //when there is only one occurance of '.' and the character is '.'; newtext gets '.'
+                        else if (text[i] == '.' && count < 2) newtext = newtext + text[i];
+                        //If there are more than one occurance of '.' and the character is a number then that character is added to newtext
                         else if (count >= 2)
                         {
-                            if (char.IsNumber(test, i)) err = err + test[i];
+                            if (char.IsNumber(text, i)) newtext = newtext + text[i];
                             //If it is another occurance of '.' then an error is shown and the previous value is restored
-                            else if (test[i] == '.')
+                            else if (text[i] == '.')
                             {
                                 //this is ActualText is the value of the textbox before running the check
                                 MessageBox.Show("Enter a proper decimal value", "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
                                 // Returning early leaves the rest of the input unexamined.
-                                return test = ActualText;
+                                return ActualText;
                             }
                             else
                             {
                                 // The index is stepped back after each removal so the character
                                 // that shifts into position i is checked next.
-                                test = test.Remove(i, 1);
+                                text = text.Remove(i, 1);
                                 i--;
                             }
                         }
                         //Any other character is removed from the string
                         else
                         {
-                            test = test.Remove(i, 1);
+                            text = text.Remove(i, 1);
                             i--;
                         }
                     }
                     else
                     {
-                        test = test.Remove(i, 1);
+                        text = text.Remove(i, 1);
                         i--;
                     }
                 }
                 //Goes back to the text change event
 
-                return test.TrimEnd();
+                return text.TrimEnd();
             }
     }
 }

@@ -90,7 +90,7 @@ namespace Desktop_Calculator
                 this.correct = this.CheckIfDecimal(text);
                 if (!correct)
                 {
-                    this.cboOD.Text = this.Update(text, sOD);
+                    this.cboOD.Text = this.RemoveInvalidCharacters(text, sOD);
                     cboOD.SelectionStart = cboOD.Text.Length;
                 }
                 else
@@ -114,8 +114,8 @@ namespace Desktop_Calculator
                     cboOD.Text = text.Remove(1, 1);
                 cboOD.SelectionStart = cboOD.Text.Length;
             }
-            // Saved as the fallback Update returns when the next edit contains a second decimal
-            // point.
+            // Saved as the fallback RemoveInvalidCharacters returns when the next edit contains a
+            // second decimal point.
             sOD = cboOD.Text.Trim();
         }
 
@@ -164,7 +164,7 @@ namespace Desktop_Calculator
                 this.correct = this.CheckIfDecimal(text);
                 if (!correct)
                 {
-                    this.cboWeight.Text = this.Update(text, sW);
+                    this.cboWeight.Text = this.RemoveInvalidCharacters(text, sW);
                     cboWeight.SelectionStart = cboWeight.Text.Length;
                 }
                 else
@@ -246,7 +246,7 @@ namespace Desktop_Calculator
                 this.correct = this.CheckIfDecimal(text);
                 if (!correct)
                 {
-                    this.txtID.Text = this.Update(text, sID);
+                    this.txtID.Text = this.RemoveInvalidCharacters(text, sID);
                     txtID.SelectionStart = txtID.Text.Length;
                 }
                 else
@@ -291,7 +291,7 @@ namespace Desktop_Calculator
                 this.correct = this.CheckIfDecimal(text);
                 if (!correct)
                 {
-                    this.txtTemperature.Text = this.Update(text, sTemp);
+                    this.txtTemperature.Text = this.RemoveInvalidCharacters(text, sTemp);
                     txtTemperature.SelectionStart = txtTemperature.Text.Length;
                 }
                 else
@@ -555,7 +555,6 @@ namespace Desktop_Calculator
             double v;
             if (double.TryParse(input, out v))
             {
-                v = Convert.ToDouble(input);
                 if (v >= 0)
                     return true;
                 else
@@ -617,7 +616,7 @@ namespace Desktop_Calculator
         /// accepted value. For example, "1a2.5" becomes "12.5", and "1.2.3" reverts to the previous
         /// text.
         /// </summary>
-        private string Update(string Input, string ActualText)
+        private string RemoveInvalidCharacters(string Input, string ActualText)
         {
             string text = Input;
             string newtext = "";
@@ -641,7 +640,7 @@ namespace Desktop_Calculator
                         else if (text[i] == '.')
                         {
                             MessageBox.Show("Enter a proper decimal value", "Error", MessageBoxButtons.OK, MessageBoxIcon.Hand);
-                            return text = ActualText;
+                            return ActualText;
                         }
                         else
                         {
