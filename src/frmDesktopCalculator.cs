@@ -40,7 +40,7 @@ namespace Desktop_Calculator
         public string sOD, sW, sID, sTemp;
         public Control ctrl;
         private IContainer components = null;
-        private frmAdvancedInputs advip = new frmAdvancedInputs();
+        private frmAdvancedInputs advancedInputs = new frmAdvancedInputs();
         private frmOutput output = new frmOutput();
         private Calculations calculate = new Calculations();
 
@@ -203,8 +203,7 @@ namespace Desktop_Calculator
 
         private void cboGrade_SelectedValueChanged(object sender, EventArgs e)
         {
-            string text = Convert.ToString(cboGrade.SelectedItem);
-            yieldstrength = GetYieldStrength(text);
+            yieldstrength = GetYieldStrength(Convert.ToString(cboGrade.SelectedItem));
         }
 
         /// <summary>
@@ -322,10 +321,9 @@ namespace Desktop_Calculator
         /// </summary>
         private void butAdvancedInputs_Click(object sender, EventArgs e)
         {
-            advip.Show();
-            Point pp = new Point(Location.X + 12, Location.Y + 115);
-            advip.Location = pp;
-            advip.txtAxialLoad.Focus();
+            advancedInputs.Show();
+            advancedInputs.Location = new Point(Location.X + 12, Location.Y + 115);
+            advancedInputs.txtAxialLoad.Focus();
         }
 
         /// <summary>
@@ -334,8 +332,7 @@ namespace Desktop_Calculator
         /// </summary>
         private void butRun_Click(object sender, EventArgs e)
         {
-            Point pp = new Point(Location.X - 25, Location.Y - 25);
-            output.Location = pp;
+            output.Location = new Point(Location.X - 25, Location.Y - 25);
             // CheckIfEmpty sets invalid to true when any check fails, so the results are computed
             // only while invalid stays false.
             this.CheckIfEmpty();
@@ -348,16 +345,16 @@ namespace Desktop_Calculator
                 DeratedYS = deratedYieldStrength();
                 ValMIYP = MIYP(outerD, innerD);
                 ValPBYS = PBYS(outerD, innerD);
-                ValCollapse = Collapse(outerD, innerD, DeratedYS, advip.axialload);
+                ValCollapse = Collapse(outerD, innerD, DeratedYS, advancedInputs.axialload);
 
                 OuterD = cboOD.Text;
                 InnerD = txtID.Text;
                 Weight = cboWeight.Text;
                 Grade = cboGrade.Text;
                 Temp = txtTemperature.Text;
-                axial = advip.txtAxialLoad.Text;
-                Reftemp = advip.txtRefTemperature.Text;
-                DFactor = advip.txtDeRatingFactor.Text;
+                axial = advancedInputs.txtAxialLoad.Text;
+                Reftemp = advancedInputs.txtRefTemperature.Text;
+                DFactor = advancedInputs.txtDeRatingFactor.Text;
 
                 output.RetrieveValues(OuterD, InnerD, Weight, Grade, Temp, axial, Reftemp, DFactor);
                 output.Output(outerD, weight, innerD, Wallthickness, ratio, yieldstrength, axialload, DeratedYS, ValMIYP, ValPBYS, ValCollapse);
@@ -368,8 +365,7 @@ namespace Desktop_Calculator
 
         private void butAbout_Click(object sender, EventArgs e)
         {
-            string br = "www.pipe-calc-vendor.example";
-            System.Diagnostics.Process.Start("iexplore.exe", br);
+            System.Diagnostics.Process.Start("iexplore.exe", "www.pipe-calc-vendor.example");
         }
 
         private void butExit_Click(object sender, EventArgs e)
@@ -379,8 +375,7 @@ namespace Desktop_Calculator
 
         private void frmDesktopCalculator_LocationChanged(object sender, EventArgs e)
         {
-            Point pp = new Point(Location.X - 25, Location.Y - 25);
-            output.Location = pp;
+            output.Location = new Point(Location.X - 25, Location.Y - 25);
         }
 
         /// <summary>
@@ -472,11 +467,11 @@ namespace Desktop_Calculator
         /// </summary>
         private double deratedYieldStrength()
         {
-            refTemp = Convert.ToDouble(advip.reftemp);
-            DeratingFactor = Convert.ToDouble(advip.DF);
+            refTemp = Convert.ToDouble(advancedInputs.reftemp);
+            DeratingFactor = Convert.ToDouble(advancedInputs.DF);
             temp = Convert.ToDouble(txtTemperature.Text);
             // Stored in the field so that Output can report the axial load used.
-            axialload = Convert.ToDouble(advip.axialload);
+            axialload = Convert.ToDouble(advancedInputs.axialload);
 
             return calculate.CalcDerateYield(temp, refTemp, yieldstrength, DeratingFactor);
         }
@@ -525,9 +520,9 @@ namespace Desktop_Calculator
             txtID.Text = "";
             cboGrade.Text = "";
             txtTemperature.Text = "68";
-            advip.txtAxialLoad.Text = "0";
-            advip.txtRefTemperature.Text = "68";
-            advip.txtDeRatingFactor.Text = "0.03";
+            advancedInputs.txtAxialLoad.Text = "0";
+            advancedInputs.txtRefTemperature.Text = "68";
+            advancedInputs.txtDeRatingFactor.Text = "0.03";
         }
 
         /// <summary>
@@ -541,9 +536,9 @@ namespace Desktop_Calculator
             txtID.Text = InnerD;
             cboGrade.Text = Grade;
             txtTemperature.Text = Temp;
-            advip.txtAxialLoad.Text = axial;
-            advip.txtRefTemperature.Text = Reftemp;
-            advip.txtDeRatingFactor.Text = DFactor;
+            advancedInputs.txtAxialLoad.Text = axial;
+            advancedInputs.txtRefTemperature.Text = Reftemp;
+            advancedInputs.txtDeRatingFactor.Text = DFactor;
         }
 
         /// <summary>
@@ -985,10 +980,10 @@ namespace Desktop_Calculator
         /// </summary>
         private void frmDesktopCalculator_Activated(object sender, EventArgs e)
         {
-            if (!advip.Visible)
+            if (!advancedInputs.Visible)
                 this.Activate();
             else
-                advip.Activate();
+                advancedInputs.Activate();
         }
     }
 }

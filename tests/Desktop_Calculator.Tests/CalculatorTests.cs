@@ -213,27 +213,27 @@ namespace Desktop_Calculator.Tests
         public void AdvancedInputs_OkAcceptsFilledValues_ExitPutsBackTheLastAccepted()
         {
             Open();
-            frmAdvancedInputs advip = Field<frmAdvancedInputs>("advip");
+            frmAdvancedInputs advancedInputs = Field<frmAdvancedInputs>("advancedInputs");
             Click(main, "butAdvancedInputs");
-            Assert.True(advip.Visible);
-            Assert.Equal(new System.Drawing.Point(main.Location.X + 12, main.Location.Y + 115), advip.Location);
+            Assert.True(advancedInputs.Visible);
+            Assert.Equal(new System.Drawing.Point(main.Location.X + 12, main.Location.Y + 115), advancedInputs.Location);
 
-            advip.txtAxialLoad.Text = "1,000";
-            Assert.Equal("1000", advip.txtAxialLoad.Text);
-            advip.txtRefTemperature.Text = "";
-            Assert.Equal("Reference Temperature value cannot be empty", MessageOf(() => Click(advip, "butOk")));
-            Assert.True(advip.Visible);
-            advip.txtRefTemperature.Text = "100";
-            Click(advip, "butOk");
-            Assert.False(advip.Visible);
-            Assert.Equal("1000", advip.axialload);
-            Assert.Equal("100", advip.reftemp);
+            advancedInputs.txtAxialLoad.Text = "1,000";
+            Assert.Equal("1000", advancedInputs.txtAxialLoad.Text);
+            advancedInputs.txtRefTemperature.Text = "";
+            Assert.Equal("Reference Temperature value cannot be empty", MessageOf(() => Click(advancedInputs, "butOk")));
+            Assert.True(advancedInputs.Visible);
+            advancedInputs.txtRefTemperature.Text = "100";
+            Click(advancedInputs, "butOk");
+            Assert.False(advancedInputs.Visible);
+            Assert.Equal("1000", advancedInputs.axialload);
+            Assert.Equal("100", advancedInputs.reftemp);
 
             Click(main, "butAdvancedInputs");
-            advip.txtAxialLoad.Text = "5";
-            Click(advip, "butExit");
-            Assert.False(advip.Visible);
-            Assert.Equal("1000", advip.txtAxialLoad.Text);
+            advancedInputs.txtAxialLoad.Text = "5";
+            Click(advancedInputs, "butExit");
+            Assert.False(advancedInputs.Visible);
+            Assert.Equal("1000", advancedInputs.txtAxialLoad.Text);
         }
 
         [Fact]
@@ -308,10 +308,10 @@ namespace Desktop_Calculator.Tests
         public void Run_UnderAxialLoadTakesHalfTheLoadRatioOutsideTheRoot()
         {
             Open();
-            frmAdvancedInputs advip = Field<frmAdvancedInputs>("advip");
+            frmAdvancedInputs advancedInputs = Field<frmAdvancedInputs>("advancedInputs");
             Click(main, "butAdvancedInputs");
-            advip.txtAxialLoad.Text = "100000";
-            Click(advip, "butOk");
+            advancedInputs.txtAxialLoad.Text = "100000";
+            Click(advancedInputs, "butOk");
             Enter(main, "5.500", "17.00", "N-80");
             Click(main, "butRun");
             Assert.Equal(5670, Result(Field<frmOutput>("output"), "txtCollapse"), 0);
@@ -343,15 +343,15 @@ namespace Desktop_Calculator.Tests
         public void Clear_PutsBackDefaultsInBothWindows()
         {
             Open();
-            frmAdvancedInputs advip = Field<frmAdvancedInputs>("advip");
+            frmAdvancedInputs advancedInputs = Field<frmAdvancedInputs>("advancedInputs");
             Enter(main, "5.500", "17.00", "N-80");
             Find<TextBox>(main, "txtTemperature").Text = "200";
-            advip.txtAxialLoad.Text = "5";
-            advip.txtRefTemperature.Text = "100";
-            advip.txtDeRatingFactor.Text = "0.1";
+            advancedInputs.txtAxialLoad.Text = "5";
+            advancedInputs.txtRefTemperature.Text = "100";
+            advancedInputs.txtDeRatingFactor.Text = "0.1";
             Click(main, "butClear");
             Assert.Equal(new[] { "", "", "", "", "68" }, new[] { "cboOD", "cboWeight", "txtID", "cboGrade", "txtTemperature" }.Select(n => main.Controls.Find(n, true).Single().Text));
-            Assert.Equal(new[] { "0", "68", "0.03" }, new[] { advip.txtAxialLoad.Text, advip.txtRefTemperature.Text, advip.txtDeRatingFactor.Text });
+            Assert.Equal(new[] { "0", "68", "0.03" }, new[] { advancedInputs.txtAxialLoad.Text, advancedInputs.txtRefTemperature.Text, advancedInputs.txtDeRatingFactor.Text });
         }
 
         [Fact]
